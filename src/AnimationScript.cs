@@ -604,17 +604,19 @@ public class AnimationScript : MonoBehaviour {
 	
 	void startBlinkingLight()
 	{
-		// Adds a fresh FlickeringLight to each light by type name. Its Start begins the on/off
+		// Ends any flicker already running, so a speaking gesture sent again leaves one flicker, then
+		// adds a fresh FlickeringLight to each light by type name. Its Start begins the on/off
 		// loop, so the flicker runs from the next frame on. light1 and light2 must be assigned in
 		// the inspector, or this call has no object to add to.
+		stopBlinkingLight();
 		light1.AddComponent("FlickeringLight");
 		light2.AddComponent("FlickeringLight");
 	}
 	
 	/// <summary>
-	/// Turns flicker off and forces both lights dark. Called by every gesture except the speaking
-	/// ones and the two speakingStart/speaking2Start methods, so any non-speaking clip leaves the
-	/// lights at zero intensity.
+	/// Turns flicker off and forces both lights dark. Called by every gesture except the two
+	/// speakingStart/speaking2Start methods (by the speaking ones through startBlinkingLight, before
+	/// the new flicker), so any non-speaking clip leaves the lights at zero intensity.
 	/// </summary>
 	void stopBlinkingLight()
 	{

@@ -85,6 +85,14 @@ public class GestureTests {
 		Send(end);
 		Assert.Equal(Clip(end), character.animation.currentClip);
 		AssertDark(6);
+
+		// Sent again before the end, a speaking gesture leaves one flicker, which the end stops.
+		Send(speak);
+		Assert.Equal(15f, Frame());
+		Send(speak);
+		Assert.Equal(15f, Frame());
+		Send(end);
+		AssertDark(6);
 	}
 
 	[Fact]
